@@ -63,7 +63,7 @@ namespace LEDLinkEditor
 
                 netconfSW.Write("\n");
 
-                if (st.InputMode == LEDLinkInputMode.GPIO)
+                if (st.InputMode == LEDLinkInputMode.GPIO16)
                 {
                     netconfSW.Write("input_mode:gpio\n");
                 }
@@ -135,7 +135,7 @@ namespace LEDLinkEditor
             Directory.CreateDirectory(rootPath + "\\fcled.pages\\fg");
             
             int externalEffectPages = st.PageContents.Count;
-            int maxOfExternalEffectPages = st.InputMode == LEDLinkInputMode.GPIO ? 1024 : 1000;
+            int maxOfExternalEffectPages = st.InputMode == LEDLinkInputMode.GPIO16 ? 1024 : 1000;
             if (externalEffectPages > maxOfExternalEffectPages)
             {
                 externalEffectPages = maxOfExternalEffectPages;

@@ -211,4 +211,35 @@ namespace LEDLinkEditor
     public const int ScrollDotsNormal = 1;
     public const int ScrollDotsSlow = 1;
   }
+
+  public enum LEDLinkInputMode
+  {
+    GPIO16, // 接点入力 (既定)
+    TcpLinker,
+  }
+
+  public enum LEDLinkFlaskAuthType
+  {
+    None,
+    Basic,
+    Digest,
+  }
+
+  public enum LEDLinkBGType
+  {
+    SingleColor,
+    Preset,
+  }
+
+  public enum LEDLinkFGType
+  {
+    Text,
+    Image,
+  }
+
+  public enum LEDLinkOutputPortValue
+  {
+    Off,
+    High,
+  }
 }
