@@ -206,7 +206,7 @@ namespace LEDLinkEditor
                                     {
                                         try
                                         {
-                                            bg = new Bitmap(bgPresetFolder + "\\" + bgImageCount.ToString() + "." + bgExt);
+                                            bg = new Bitmap(Path.GetFullPath(bgPresetFolder + "\\" + bgImageCount.ToString() + "." + bgExt));
                                         }
                                         catch (Exception)
                                         {
@@ -320,7 +320,7 @@ namespace LEDLinkEditor
 
                                 try
                                 {
-                                    fg = new Bitmap(".\\preset\\fg\\" + page.FGImage);
+                                    fg = new Bitmap(Path.GetFullPath(".\\preset\\fg\\" + page.FGImage));
                                 }
                                 catch (Exception)
                                 {
