@@ -184,6 +184,7 @@ namespace LEDLinkEditor
                             System.Xml.Serialization.XmlSerializer bgConfigSer = new System.Xml.Serialization.XmlSerializer(typeof(LEDBGConfig));
                             StreamReader bgConfigSR = new StreamReader(bgPresetFolder + "\\config.xml", new UTF8Encoding(false));
                             LEDBGConfig bgConfig = (LEDBGConfig)bgConfigSer.Deserialize(bgConfigSR);
+                            bgConfigSR.Close();
 
                             if (bgConfig.Interval <= 0)
                             {
@@ -333,7 +334,15 @@ namespace LEDLinkEditor
                                 }
                             }
 
-                            configSW.Write("fg_path_or_text:\"." + exportFgFile.Substring(rootPath.Length).Replace('\\', '/') + "\"\n");
+                            if (File.Exists(exportFgFile))
+                            {
+                                configSW.Write("fg_path_or_text:\"." + exportFgFile.Substring(rootPath.Length).Replace('\\', '/') + "\"\n");
+                            }
+                            else
+                            {
+                                configSW.Write("fg_is_image:0\n");
+                                configSW.Write("fg_path_or_text:\" \"\n");
+                            }
                         }
                         else
                         {
@@ -586,6 +595,8 @@ namespace LEDLinkEditor
 
         private static List<byte> GetFcledDatFromBitmap(Bitmap bmp, bool adjust=false)
         {
+            Bitmap givenBmp = bmp;
+
             if (bmp.Height != 32)
             {
                 Bitmap newBmp = new Bitmap(bmp.Width * 32 / bmp.Height, 32);
@@ -628,6 +639,11 @@ namespace LEDLinkEditor
                 }
             }
 
+            if (bmp != givenBmp)
+            {
+                bmp.Dispose();
+            }
+
             return datData;
         }
 
@@ -635,20 +651,20 @@ namespace LEDLinkEditor
         {
             List<byte> datData = GetFcledDatFromBitmap(bmp, adjust);
 
-            FileStream datFS = new FileStream(fileName, FileMode.Create, FileAccess.Write);
-            datFS.Write(datData.ToArray(), 0, datData.Count());
-
-            if (scrollOutWidth > 0)
+            using (FileStream datFS = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             {
-                byte[] emptyBmp = { 0x00, 0xFF };
+                datFS.Write(datData.ToArray(), 0, datData.Count());
 
-                for (int i = 0; i < scrollOutWidth * 32; i++)
+                if (scrollOutWidth > 0)
                 {
-                    datFS.Write(emptyBmp, 0, emptyBmp.Length);
+                    byte[] emptyBmp = { 0x00, 0xFF };
+
+                    for (int i = 0; i < scrollOutWidth * 32; i++)
+                    {
+                        datFS.Write(emptyBmp, 0, emptyBmp.Length);
+                    }
                 }
             }
-
-            datFS.Close();
         }
 
         public static void CopyDirectory(string src, string dst)

@@ -60,24 +60,25 @@ namespace LEDLinkEditor
     public void SaveToFile(string fileName)
     {
       XmlSerializer s = new XmlSerializer(typeof(LEDLinkSetting));
-      System.IO.FileStream fileStream = new System.IO.FileStream(fileName, System.IO.FileMode.Create);
       // Disposal must go writer, then GZip, then file, so buffered text reaches the GZip stream
       // before it writes its trailer. FileMode.Create overwrites an existing file.
-      GZipStream compressionStream = new GZipStream(fileStream, CompressionMode.Compress);
-      System.IO.StreamWriter writeFileStream = new System.IO.StreamWriter(compressionStream);
-      s.Serialize(writeFileStream, this);
-
-      writeFileStream.Dispose();
-      compressionStream.Dispose();
-      fileStream.Dispose();
+      using (System.IO.FileStream fileStream = new System.IO.FileStream(fileName, System.IO.FileMode.Create))
+      using (GZipStream compressionStream = new GZipStream(fileStream, CompressionMode.Compress))
+      using (System.IO.StreamWriter writeFileStream = new System.IO.StreamWriter(compressionStream))
+      {
+        s.Serialize(writeFileStream, this);
+      }
     }
     public static LEDLinkSetting LoadFromFile(string fileName)
     {
       XmlSerializer s = new XmlSerializer(typeof(LEDLinkSetting));
-      System.IO.FileStream fileStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-      GZipStream decompressionStream = new GZipStream(fileStream, CompressionMode.Decompress);
-      System.IO.StreamReader readFileStream = new System.IO.StreamReader(decompressionStream);
-      LEDLinkSetting obj = (LEDLinkSetting)s.Deserialize(readFileStream);
+      LEDLinkSetting obj;
+      using (System.IO.FileStream fileStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+      using (GZipStream decompressionStream = new GZipStream(fileStream, CompressionMode.Decompress))
+      using (System.IO.StreamReader readFileStream = new System.IO.StreamReader(decompressionStream))
+      {
+        obj = (LEDLinkSetting)s.Deserialize(readFileStream);
+      }
       // Trimming must come before the PageContents[0] access below. It also trims the deserialized
       // error page, which is replaced right after.
       obj.ResizeLists();
@@ -86,15 +87,13 @@ namespace LEDLinkEditor
       obj.ErrorPageContent = new LEDLinkContent();
       // Any error page values read from the file are always dropped here, so edits to it never
       // survive a reload.
+      obj.ErrorPageContent.Disabled = false;
       obj.ErrorPageContent.FGType = LEDLinkFGType.Image;
       obj.ErrorPageContent.FGImage = "";
       obj.ErrorPageContent.FGPosition = "position_left";
       // 既定値を仕方なくここにセット
       obj.PageContents[0].Disabled = false;
 
-      readFileStream.Dispose();
-      decompressionStream.Dispose();
-      fileStream.Dispose();
       return obj;
     }
 

@@ -28,6 +28,7 @@ namespace LEDLinkEditor.Tests
                 Assert.False(loaded.PageContents[0].Disabled);
                 Assert.True(loaded.PageContents[6].Disabled);
                 Assert.Equal("position_left", loaded.ErrorPageContent.FGPosition);
+                Assert.False(loaded.ErrorPageContent.Disabled);
                 Assert.Equal(2, loaded.ErrorPageContent.OutputPortValues.Count);
             }
             finally
